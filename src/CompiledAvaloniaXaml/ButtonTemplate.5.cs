@@ -1,0 +1,116 @@
+namespace CompiledAvaloniaXaml
+{
+    using System;
+    using Avalonia;
+    using Avalonia.Controls;
+    using Avalonia.Controls.Presenters;
+    using Avalonia.Controls.Primitives;
+    using Avalonia.Input;
+    using Avalonia.Layout;
+    using Avalonia.Markup.Xaml.MarkupExtensions;
+    using Avalonia.Markup.Xaml.Templates;
+    using Avalonia.Media.Transformation;
+    using Avalonia.Styling;
+
+    public partial class ButtonTemplate
+    {
+        private partial class SegmentedControlBuilders
+        {
+            /// <summary>
+            /// Builds the ToggleSwitch control theme; every color, spacing and font comes through a
+            /// DynamicResourceExtension, so a theme resource swap recolors live switches without
+            /// rebuilding this theme.
+            /// </summary>
+            public static object BuildToggleSwitchTheme(IServiceProvider p)
+            {
+                ControlTheme theme = new ControlTheme();
+                theme.TargetType = typeof(ToggleSwitch);
+
+                Style checkedTrack = new Style
+                {
+                    Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.Nesting(null), ":checked")), typeof(Border)), "SwitchTrack")
+                };
+                checkedTrack.Add(new Setter(Border.BorderBrushProperty, new DynamicResourceExtension("Brush.Accent")));
+                theme.Children.Add(checkedTrack);
+
+                Style checkedOnLayer = new Style
+                {
+                    Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.Nesting(null), ":checked")), typeof(Border)), "SwitchOnLayer")
+                };
+                // The on-layer is expected to sit hidden at opacity 0 in the template, and only
+                // the checked state fades it in over the track.
+                checkedOnLayer.Add(new Setter(Visual.OpacityProperty, 1d));
+                theme.Children.Add(checkedOnLayer);
+
+                Style checkedThumb = new Style
+                {
+                    Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.Nesting(null), ":checked")), typeof(Border)), "SwitchThumb")
+                };
+                // The thumb slides 20px right when checked; this offset must match the track width
+                // minus the thumb width in the template, or the thumb overshoots or stops short.
+                checkedThumb.Add(new Setter(Visual.RenderTransformProperty, TransformOperations.Parse("translate(20px, 0px)")));
+                checkedThumb.Add(new Setter(Border.BackgroundProperty, new DynamicResourceExtension("Brush.Surface")));
+                theme.Children.Add(checkedThumb);
+
+                // A switch with no label has an empty content presenter, so its margin is dropped
+                // to keep the switch from reserving space beside it.
+                Style emptyContent = new Style
+                {
+                    Selector = Selectors.Class(Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Nesting(null)), typeof(ContentPresenter)), "SwitchContent"), ":empty")
+                };
+                emptyContent.Add(new Setter(Layoutable.MarginProperty, new DynamicResourceExtension("Thickness.None")));
+                theme.Children.Add(emptyContent);
+
+                // The arrow cursor here overrides the theme-level hand cursor because the style's
+                // selector is more specific than the base setters.
+                Style disabled = new Style
+                {
+                    Selector = Selectors.Class(Selectors.Nesting(null), ":disabled")
+                };
+                disabled.Add(new Setter(TemplatedControl.ForegroundProperty, new DynamicResourceExtension("Brush.TextSecondary")));
+                disabled.Add(new Setter(InputElement.CursorProperty, new Cursor(StandardCursorType.Arrow)));
+                theme.Children.Add(disabled);
+
+                Style disabledTrack = new Style
+                {
+                    Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.Nesting(null), ":disabled")), typeof(Border)), "SwitchTrack")
+                };
+                disabledTrack.Add(new Setter(Border.BackgroundProperty, new DynamicResourceExtension("Brush.Background")));
+                disabledTrack.Add(new Setter(Border.BorderBrushProperty, new DynamicResourceExtension("Brush.BorderStrong")));
+                theme.Children.Add(disabledTrack);
+
+                // This brush shows only where the on-layer is visible, which means a disabled
+                // switch that is still checked.
+                Style disabledOnLayer = new Style
+                {
+                    Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.Nesting(null), ":disabled")), typeof(Border)), "SwitchOnLayer")
+                };
+                disabledOnLayer.Add(new Setter(Border.BackgroundProperty, new DynamicResourceExtension("Brush.Border")));
+                theme.Children.Add(disabledOnLayer);
+
+                Style disabledThumb = new Style
+                {
+                    Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.Nesting(null), ":disabled")), typeof(Border)), "SwitchThumb")
+                };
+                disabledThumb.Add(new Setter(Border.BackgroundProperty, new DynamicResourceExtension("Brush.BorderStrong")));
+                theme.Children.Add(disabledThumb);
+
+                // These base setters apply in every state; the nested :checked and :disabled
+                // styles override them, whatever order they are added in.
+                theme.Add(new Setter(TemplatedControl.FontFamilyProperty, new DynamicResourceExtension("Font.Family")));
+                theme.Add(new Setter(TemplatedControl.FontSizeProperty, new DynamicResourceExtension("Font.SizeBody")));
+                theme.Add(new Setter(TemplatedControl.ForegroundProperty, new DynamicResourceExtension("Brush.TextPrimary")));
+                theme.Add(new Setter(ContentControl.VerticalContentAlignmentProperty, VerticalAlignment.Center));
+                theme.Add(new Setter(InputElement.CursorProperty, new Cursor(StandardCursorType.Hand)));
+
+                ControlTemplate template = new ControlTemplate();
+                // The template content is a factory, so each ToggleSwitch instance gets its own
+                // visual tree, built by Build_13 with the outer service provider.
+                template.Content = (Func<IServiceProvider, object>)(_ => Build_13(p));
+                theme.Add(new Setter(TemplatedControl.TemplateProperty, template));
+
+                return theme;
+            }
+        }
+    }
+}
