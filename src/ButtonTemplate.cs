@@ -6,6 +6,8 @@ using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Media;
 using Avalonia.Styling;
 
+namespace CompiledAvaloniaXaml;
+
 public partial class ButtonTemplate
 {
     private partial class ThemeClosure

@@ -11,7 +11,7 @@ namespace CompiledAvaloniaXaml
         {
             // The context carries the service provider and the source URI so that deferred entries
             // can resolve their values later, long after this method has returned.
-            var context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ (object)(object)ButtonTemplate.DesignTokenSource.Singleton}, "avares://myproxy-gui/Themes/DesignTokens.Tokens.axaml");
+            var context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ (object)(object)ThemeSingletons.Singleton}, "avares://myproxy-gui/Themes/DesignTokens.Tokens.axaml");
             context.RootObject = obj;
             context.IntermediateRoot = obj;
             var rootNode = obj;

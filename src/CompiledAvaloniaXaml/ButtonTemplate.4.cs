@@ -5,6 +5,7 @@ using Avalonia.Controls;
 using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Data;
+using Avalonia.Input;
 using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Templates;
@@ -112,11 +113,11 @@ public partial class ButtonTemplate
                 Setters = { new Setter(Visual.OpacityProperty, 1d) }
             });
 
-            // The template content is built lazily by BuildTemplate each time a control applies
+            // The template content is built lazily by BuildLayout each time a control applies
             // the template, so every segment gets its own tree.
             var template = new ControlTemplate
             {
-                Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(BuildTemplate, serviceProvider)
+                Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(BuildLayout, serviceProvider)
             };
             theme.Setters.Add(new Setter(TemplatedControl.TemplateProperty, template));
 

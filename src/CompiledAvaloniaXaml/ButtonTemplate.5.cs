@@ -2,13 +2,17 @@ namespace CompiledAvaloniaXaml
 {
     using System;
     using Avalonia;
+    using Avalonia.Animation;
     using Avalonia.Controls;
     using Avalonia.Controls.Presenters;
     using Avalonia.Controls.Primitives;
+    using Avalonia.Controls.Templates;
+    using Avalonia.Data;
     using Avalonia.Input;
     using Avalonia.Layout;
     using Avalonia.Markup.Xaml.MarkupExtensions;
     using Avalonia.Markup.Xaml.Templates;
+    using Avalonia.Media;
     using Avalonia.Media.Transformation;
     using Avalonia.Styling;
 
@@ -110,6 +114,73 @@ namespace CompiledAvaloniaXaml
                 theme.Add(new Setter(TemplatedControl.TemplateProperty, template));
 
                 return theme;
+            }
+
+            /// <summary>
+            /// Builds the ToggleSwitch template: the track with its on-layer and sliding thumb, and
+            /// the label beside it. ControlTemplate.Build takes the parts with their name scope.
+            /// </summary>
+            public static object Build_13(IServiceProvider p)
+            {
+                var nameScope = new NameScope();
+                var root = new Grid { ColumnDefinitions = new ColumnDefinitions("Auto,*") };
+                // A transparent fill makes the label's side of the switch clickable too.
+                root.SetValue(Panel.BackgroundProperty, Brushes.Transparent, BindingPriority.Template);
+
+                T Part<T>(T part, string name) where T : Control
+                {
+                    part.Name = name;
+                    nameScope.Register(name, part);
+                    root.Children.Add(part);
+                    return part;
+                }
+
+                Border TrackLayer(string name, string fill)
+                {
+                    var layer = Part(new Border(), name);
+                    BindResource(layer, Layoutable.WidthProperty, "Size.SwitchTrackWidth");
+                    BindResource(layer, Layoutable.HeightProperty, "Size.SwitchTrackHeight");
+                    BindResource(layer, Border.CornerRadiusProperty, "Radius.SwitchTrackInner");
+                    BindResource(layer, Border.BackgroundProperty, fill);
+                    layer.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, BindingPriority.Template);
+                    return layer;
+                }
+
+                var track = TrackLayer("SwitchTrack", "Brush.SurfaceSunken");
+                BindResource(track, Border.BorderBrushProperty, "Brush.BorderStrong");
+                BindResource(track, Border.BorderThicknessProperty, "Thickness.Hairline");
+
+                var onLayer = TrackLayer("SwitchOnLayer", "Brush.Accent");
+                onLayer.SetValue(Visual.OpacityProperty, 0d, BindingPriority.Template);
+                onLayer.SetValue(InputElement.IsHitTestVisibleProperty, false, BindingPriority.Template);
+                var fade = new DoubleTransition { Property = Visual.OpacityProperty };
+                fade.Bind(TransitionBase.DurationProperty, onLayer.GetResourceObservable("Motion.Duration.Fast"));
+                onLayer.SetValue(Animatable.TransitionsProperty, new Transitions { fade }, BindingPriority.Template);
+
+                var thumb = Part(new Border(), "SwitchThumb");
+                BindResource(thumb, Layoutable.WidthProperty, "Size.SwitchThumb");
+                BindResource(thumb, Layoutable.HeightProperty, "Size.SwitchThumb");
+                BindResource(thumb, Border.CornerRadiusProperty, "Radius.SwitchThumb");
+                BindResource(thumb, Layoutable.MarginProperty, "Thickness.SwitchThumbLeft");
+                BindResource(thumb, Border.BackgroundProperty, "Brush.TextSecondary");
+                thumb.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Left, BindingPriority.Template);
+                thumb.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, BindingPriority.Template);
+                thumb.SetValue(InputElement.IsHitTestVisibleProperty, false, BindingPriority.Template);
+                // The thumb starts untranslated so the checked style's translation slides it.
+                thumb.SetValue(Visual.RenderTransformProperty, TransformOperations.Parse("translate(0px, 0px)"), BindingPriority.Template);
+                var slide = new TransformOperationsTransition { Property = Visual.RenderTransformProperty };
+                slide.Bind(TransitionBase.DurationProperty, thumb.GetResourceObservable("Motion.Duration.Base"));
+                slide.Bind(TransitionBase.EasingProperty, thumb.GetResourceObservable("Motion.Ease.Out"));
+                thumb.SetValue(Animatable.TransitionsProperty, new Transitions { slide }, BindingPriority.Template);
+
+                var content = Part(new ContentPresenter(), "SwitchContent");
+                content.SetValue(Grid.ColumnProperty, 1, BindingPriority.Template);
+                BindResource(content, Layoutable.MarginProperty, "Thickness.SwitchContentMargin");
+                content.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ContentControl.ContentProperty));
+                content.Bind(ContentPresenter.ContentTemplateProperty, new TemplateBinding(ContentControl.ContentTemplateProperty));
+                content.Bind(ContentPresenter.VerticalAlignmentProperty, new TemplateBinding(ContentControl.VerticalContentAlignmentProperty));
+
+                return new TemplateResult<Control>(root, nameScope);
             }
         }
     }

@@ -8,7 +8,7 @@ namespace CompiledAvaloniaXaml {
             {
                 // The context carries the resource URI so that relative lookups made later by the
                 // deferred builders resolve against this theme file, not against the caller.
-                XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> @__avaloniaxaml_ctx = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(param, new object[] {SharedRootProvider.Singleton}, "avares://myproxy-gui/Themes/Porcelain.Tokens.axaml");
+                XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> @__avaloniaxaml_ctx = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(param, new object[] {ThemeSingletons.Singleton}, "avares://myproxy-gui/Themes/Porcelain.Tokens.axaml");
                 @__avaloniaxaml_ctx.RootObject = obj;
                 @__avaloniaxaml_ctx.IntermediateRoot = obj;
                 global::Avalonia.Controls.ResourceDictionary @__avaloniaxaml_p_0 = @obj;
@@ -258,7 +258,7 @@ namespace CompiledAvaloniaXaml {
                 @__avaloniaxaml_ctx.PopParent();
                 Avalonia.StyledElement @__avaloniaxaml_n_0;
                 // A name scope is attached only when the root is a StyledElement.
-                if ((@__avaloniaxaml_n_0 = @__avaloniaxaml_t_0 as Avalonia.StyledElement) != null) {
+                if ((@__avaloniaxaml_n_0 = (object)@__avaloniaxaml_t_0 as Avalonia.StyledElement) != null) {
                     Avalonia.Controls.NameScope.SetNameScope(@__avaloniaxaml_n_0, @__avaloniaxaml_ctx.AvaloniaNameScope);
                 }
                 // Completing the name scope closes it, so no more names can be registered in it

@@ -112,7 +112,7 @@ namespace CompiledAvaloniaXaml
 
                 theme.Setters.Add(new Setter(
                     TemplatedControl.TemplateProperty,
-                    new FuncControlTemplate((control, scope) => (Control)BuildLayout(new TemplateServices(scope)))));
+                    new FuncControlTemplate((control, scope) => (Control)BuildSegmentedLayout(new TemplateServices(scope)))));
 
                 return theme;
             }
