@@ -58,7 +58,7 @@ public partial class ButtonTemplate
             nameScope?.Register("SelectionLayer", selectionLayer);
             // Takes the control's own Background, so the selected fill follows the brush set on
             // the RadioButton and not a theme resource.
-            AvaloniaObjectExtensions.Bind(selectionLayer, Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
+            selectionLayer.Bind(Border.BackgroundProperty, (IBinding)new TemplateBinding(TemplatedControl.BackgroundProperty));
             selectionLayer.Bind(Border.CornerRadiusProperty, selectionLayer.GetResourceObservable("Radius.None"), BindingPriority.Template);
             selectionLayer.SetValue(Visual.OpacityProperty, 0d, BindingPriority.Template);
             selectionLayer.SetValue(InputElement.IsHitTestVisibleProperty, false, BindingPriority.Template);
@@ -70,7 +70,7 @@ public partial class ButtonTemplate
             grid.Children.Add(segmentStroke);
             segmentStroke.Name = "SegmentStroke";
             nameScope?.Register("SegmentStroke", segmentStroke);
-            AvaloniaObjectExtensions.Bind(segmentStroke, Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
+            segmentStroke.Bind(Border.BorderBrushProperty, (IBinding)new TemplateBinding(TemplatedControl.BorderBrushProperty));
             segmentStroke.Bind(Border.BorderThicknessProperty, segmentStroke.GetResourceObservable("Thickness.SegmentMiddle"), BindingPriority.Template);
             segmentStroke.Bind(Border.CornerRadiusProperty, segmentStroke.GetResourceObservable("Radius.None"), BindingPriority.Template);
             // A fully transparent background still gives the stroke border a fill across its whole
@@ -81,8 +81,8 @@ public partial class ButtonTemplate
 
             var contentPresenter = new ContentPresenter();
             grid.Children.Add(contentPresenter);
-            AvaloniaObjectExtensions.Bind(contentPresenter, ContentPresenter.ContentProperty, new TemplateBinding(ContentControl.ContentProperty));
-            AvaloniaObjectExtensions.Bind(contentPresenter, ContentPresenter.ContentTemplateProperty, new TemplateBinding(ContentControl.ContentTemplateProperty));
+            contentPresenter.Bind(ContentPresenter.ContentProperty, (IBinding)new TemplateBinding(ContentControl.ContentProperty));
+            contentPresenter.Bind(ContentPresenter.ContentTemplateProperty, (IBinding)new TemplateBinding(ContentControl.ContentTemplateProperty));
             contentPresenter.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, BindingPriority.Template);
             contentPresenter.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, BindingPriority.Template);
 

@@ -127,17 +127,21 @@ namespace CompiledAvaloniaXaml
                 // A transparent fill makes the label's side of the switch clickable too.
                 root.SetValue(Panel.BackgroundProperty, Brushes.Transparent, BindingPriority.Template);
 
-                T Part<T>(T part, string name) where T : Control
+                T Part<T>(Panel host, T part, string name) where T : Control
                 {
                     part.Name = name;
                     nameScope.Register(name, part);
-                    root.Children.Add(part);
+                    host.Children.Add(part);
                     return part;
                 }
 
+                // ToggleSwitch requires these two panels; the thumb slides by the checked style, so
+                // the knob panels take no pointer input and a press anywhere toggles the switch.
+                var knob = Part(root, new Grid(), "PART_SwitchKnob");
+
                 Border TrackLayer(string name, string fill)
                 {
-                    var layer = Part(new Border(), name);
+                    var layer = Part(knob, new Border(), name);
                     BindResource(layer, Layoutable.WidthProperty, "Size.SwitchTrackWidth");
                     BindResource(layer, Layoutable.HeightProperty, "Size.SwitchTrackHeight");
                     BindResource(layer, Border.CornerRadiusProperty, "Radius.SwitchTrackInner");
@@ -157,7 +161,9 @@ namespace CompiledAvaloniaXaml
                 fade.Bind(TransitionBase.DurationProperty, onLayer.GetResourceObservable("Motion.Duration.Fast"));
                 onLayer.SetValue(Animatable.TransitionsProperty, new Transitions { fade }, BindingPriority.Template);
 
-                var thumb = Part(new Border(), "SwitchThumb");
+                var movingKnobs = Part(knob, new Panel(), "PART_MovingKnobs");
+                movingKnobs.SetValue(InputElement.IsHitTestVisibleProperty, false, BindingPriority.Template);
+                var thumb = Part(movingKnobs, new Border(), "SwitchThumb");
                 BindResource(thumb, Layoutable.WidthProperty, "Size.SwitchThumb");
                 BindResource(thumb, Layoutable.HeightProperty, "Size.SwitchThumb");
                 BindResource(thumb, Border.CornerRadiusProperty, "Radius.SwitchThumb");
@@ -173,12 +179,12 @@ namespace CompiledAvaloniaXaml
                 slide.Bind(TransitionBase.EasingProperty, thumb.GetResourceObservable("Motion.Ease.Out"));
                 thumb.SetValue(Animatable.TransitionsProperty, new Transitions { slide }, BindingPriority.Template);
 
-                var content = Part(new ContentPresenter(), "SwitchContent");
+                var content = Part(root, new ContentPresenter(), "SwitchContent");
                 content.SetValue(Grid.ColumnProperty, 1, BindingPriority.Template);
                 BindResource(content, Layoutable.MarginProperty, "Thickness.SwitchContentMargin");
-                content.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ContentControl.ContentProperty));
-                content.Bind(ContentPresenter.ContentTemplateProperty, new TemplateBinding(ContentControl.ContentTemplateProperty));
-                content.Bind(ContentPresenter.VerticalAlignmentProperty, new TemplateBinding(ContentControl.VerticalContentAlignmentProperty));
+                content.Bind(ContentPresenter.ContentProperty, (IBinding)new TemplateBinding(ContentControl.ContentProperty));
+                content.Bind(ContentPresenter.ContentTemplateProperty, (IBinding)new TemplateBinding(ContentControl.ContentTemplateProperty));
+                content.Bind(ContentPresenter.VerticalAlignmentProperty, (IBinding)new TemplateBinding(ContentControl.VerticalContentAlignmentProperty));
 
                 return new TemplateResult<Control>(root, nameScope);
             }

@@ -98,7 +98,7 @@ public partial class ButtonTemplate
 
         private static void BindTemplate(AvaloniaObject target, AvaloniaProperty property, AvaloniaProperty source)
         {
-            target.Bind(property, new TemplateBinding(source));
+            target.Bind(property, (IBinding)new TemplateBinding(source));
         }
 
         private static void BindResource(AvaloniaObject target, AvaloniaProperty property, IResourceHost anchor, string key)

@@ -46,12 +46,12 @@ namespace CompiledAvaloniaXaml
                 nameScope?.Register("SelectionLayer", selectionLayer);
                 // The selection fill takes the control's own Background, so each item can set its
                 // selected colour.
-                selectionLayer.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
+                selectionLayer.Bind(Border.BackgroundProperty, (IBinding)new TemplateBinding(TemplatedControl.BackgroundProperty));
 
                 var segmentStroke = new Border { Name = "SegmentStroke" };
                 root.Children.Add(segmentStroke);
                 nameScope?.Register("SegmentStroke", segmentStroke);
-                segmentStroke.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
+                segmentStroke.Bind(Border.BorderBrushProperty, (IBinding)new TemplateBinding(TemplatedControl.BorderBrushProperty));
                 segmentStroke.Bind(Border.BorderThicknessProperty, new DynamicResourceExtension("Thickness.SegmentLeft"));
                 segmentStroke.Bind(Border.CornerRadiusProperty, new DynamicResourceExtension("Radius.MD.Left"));
                 // The fill is fully transparent, so the outline draws over the fill layers without
@@ -64,8 +64,8 @@ namespace CompiledAvaloniaXaml
                 // Added last so the content draws above every layer.
                 var presenter = new ContentPresenter();
                 root.Children.Add(presenter);
-                presenter.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ContentControl.ContentProperty));
-                presenter.Bind(ContentPresenter.ContentTemplateProperty, new TemplateBinding(ContentControl.ContentTemplateProperty));
+                presenter.Bind(ContentPresenter.ContentProperty, (IBinding)new TemplateBinding(ContentControl.ContentProperty));
+                presenter.Bind(ContentPresenter.ContentTemplateProperty, (IBinding)new TemplateBinding(ContentControl.ContentTemplateProperty));
                 presenter.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, BindingPriority.Template);
                 presenter.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, BindingPriority.Template);
 
