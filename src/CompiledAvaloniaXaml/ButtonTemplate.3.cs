@@ -135,7 +135,7 @@ public partial class ButtonTemplate
             // FillMode.Forward keeps the last frame's values after the animation ends; with no key
             // frames added, this animation sets no property values of its own.
             var press = new Animation { FillMode = FillMode.Forward };
-            press.Bind(Animation.DurationProperty, new DynamicResourceExtension("Motion.Duration.Press"));
+            press.Bind(Animation.DurationProperty, Application.Current!.GetResourceObservable("Motion.Duration.Press"));
             pressed.Animations.Add(press);
             theme.Add(pressed);
 
@@ -190,10 +190,12 @@ public partial class ButtonTemplate
 
         private static Setter RenderTransition(string durationKey, string? easingKey = null)
         {
+            // Transitions and animations are not in the visual tree, so they take their timing from
+            // the application's resources.
             var transition = new TransformOperationsTransition { Property = Visual.RenderTransformProperty };
-            transition.Bind(TransitionBase.DurationProperty, new DynamicResourceExtension(durationKey));
+            transition.Bind(TransitionBase.DurationProperty, Application.Current!.GetResourceObservable(durationKey));
             if (easingKey != null)
-                transition.Bind(TransitionBase.EasingProperty, new DynamicResourceExtension(easingKey));
+                transition.Bind(TransitionBase.EasingProperty, Application.Current!.GetResourceObservable(easingKey));
             // Each call builds a new Transitions collection, so one instance is never shared
             // between styles.
             return new Setter(Animatable.TransitionsProperty, new Transitions { transition });
@@ -208,10 +210,10 @@ public partial class ButtonTemplate
                 IterationCount = IterationCount.Infinite,
                 PlaybackDirection = PlaybackDirection.Alternate,
             };
-            animation.Bind(Animation.DurationProperty, new DynamicResourceExtension(durationKey));
+            animation.Bind(Animation.DurationProperty, Application.Current!.GetResourceObservable(durationKey));
             // All loops share the "Motion.Ease.Breath" easing, so changing that resource changes
             // breathing and pulsing together.
-            animation.Bind(Animation.EasingProperty, new DynamicResourceExtension("Motion.Ease.Breath"));
+            animation.Bind(Animation.EasingProperty, Application.Current!.GetResourceObservable("Motion.Ease.Breath"));
             foreach (var frame in frames)
                 animation.Children.Add(frame);
             return animation;
@@ -221,7 +223,7 @@ public partial class ButtonTemplate
         {
             // The cue must lie between 0 and 1; the loops here use only the two ends.
             var frame = new KeyFrame { Cue = new Cue(cue) };
-            frame.Setters.Add(Dynamic(Visual.OpacityProperty, opacityKey));
+            frame.Setters.Add(new Setter(Visual.OpacityProperty, Application.Current!.GetResourceObservable(opacityKey).ToBinding()));
             return frame;
         }
     }

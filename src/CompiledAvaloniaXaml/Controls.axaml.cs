@@ -69,14 +69,18 @@ namespace CompiledAvaloniaXaml
                     "SpinnerRoot");
                 var spin = new global::Avalonia.Animation.Animation();
                 context.PushParent(spin);
-                // The dynamic resource needs the target property while providing its value; it is
-                // reset to null right after so a later extension does not see a stale target.
-                context.ProvideTargetProperty = global::Avalonia.Animation.Animation.DurationProperty;
-                var cycleDuration = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("Motion.Duration.SpinnerCycle").ProvideValue(context);
-                context.ProvideTargetProperty = null;
-                spin.Bind(global::Avalonia.Animation.Animation.DurationProperty, cycleDuration);
+                // The animation is not in the visual tree, so it takes its timing from the
+                // application's resources.
+                spin.Bind(global::Avalonia.Animation.Animation.DurationProperty, global::Avalonia.Controls.ResourceNodeExtensions.GetResourceObservable(global::Avalonia.Application.Current!, "Motion.Duration.SpinnerCycle"));
                 // The cycle repeats without end for as long as the selector matches.
                 spin.IterationCount = global::Avalonia.Animation.IterationCount.Parse("INFINITE");
+                // One full turn of the spinner each cycle.
+                foreach (var (cue, angle) in new[] { (0d, 0d), (1d, 360d) })
+                {
+                    var frame = new global::Avalonia.Animation.KeyFrame { Cue = new global::Avalonia.Animation.Cue(cue) };
+                    frame.Setters.Add(new global::Avalonia.Styling.Setter(global::Avalonia.Media.RotateTransform.AngleProperty, angle));
+                    spin.Children.Add(frame);
+                }
                 context.PopParent();
                 spinStyle.Animations.Add(spin);
                 context.PopParent();

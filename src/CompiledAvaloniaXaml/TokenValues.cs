@@ -47,7 +47,7 @@ public partial class ButtonTemplate
         /// <summary>A glow that fades out from the centre.</summary>
         public static object Halo(IServiceProvider sp, string glow) => new RadialGradientBrush
         {
-            GradientStops = { new GradientStop(Color(sp, glow, 0.9), 0.6), new GradientStop(Color(sp, glow, 0), 1) },
+            GradientStops = { new GradientStop(Color(sp, glow, 0.9), 0.8), new GradientStop(Color(sp, glow, 0), 1) },
         };
 
         /// <summary>Inter for Latin text; the system's fonts draw the Chinese text.</summary>

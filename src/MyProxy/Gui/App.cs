@@ -1,6 +1,7 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Markup.Xaml.XamlIl.Runtime;
 using Avalonia.Styling;
 using Avalonia.Themes.Fluent;
 using CompiledAvaloniaXaml;
@@ -15,7 +16,7 @@ internal sealed class App : Application
         RequestedThemeVariant = ThemeVariant.Light;
         Styles.Add(new FluentTheme());
         var themes = new ResourceDictionary();
-        ButtonTemplate.PopulateThemes(null, themes);
+        ButtonTemplate.PopulateThemes(XamlIlRuntimeHelpers.CreateRootServiceProviderV3(null!), themes);
         Resources.MergedDictionaries.Add(themes);
         UseTokens(ButtonTemplate.Populate);
     }
@@ -27,7 +28,7 @@ internal sealed class App : Application
     public void UseTokens(Action<IServiceProvider, ResourceDictionary> populate)
     {
         var tokens = new ResourceDictionary();
-        populate(null!, tokens);
+        populate(XamlIlRuntimeHelpers.CreateRootServiceProviderV3(null!), tokens);
         if (Resources.MergedDictionaries.Count > 1)
             Resources.MergedDictionaries[1] = tokens;
         else
