@@ -32,6 +32,8 @@ internal static class Ui
 
     public static void Click(this Window window, Control control)
     {
+        // Hit-testing reads the rendered scene, so it is brought up to date first.
+        AvaloniaHeadlessPlatform.ForceRenderTimerTick();
         var center = control.TranslatePoint(new Point(control.Bounds.Width / 2, control.Bounds.Height / 2), window)!.Value;
         window.MouseDown(center, MouseButton.Left);
         window.MouseUp(center, MouseButton.Left);
