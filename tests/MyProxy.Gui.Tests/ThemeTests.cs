@@ -18,6 +18,14 @@ public class ThemeTests
     private static double TranslateX(Visual part) => ((TransformOperations)part.GetBaseValue(Visual.RenderTransformProperty).Value!).Value.M31;
 
     [AvaloniaFact]
+    public void TokensWinOverProgressiveKeysOfTheSameName()
+    {
+        // Progressive.axaml holds Color.Accent #1F7A4C and Font.Family as text.
+        Assert.Equal(Color.FromUInt32(4289578168u), Ui.Resource("Color.Accent"));
+        Assert.IsType<FontFamily>(Ui.Resource("Font.Family"));
+    }
+
+    [AvaloniaFact]
     public void PrimaryButtonsBuildTheirPartsAndDimWhenDisabled()
     {
         var first = new Button { Theme = Ui.Theme("PrimaryButtonStyle"), Content = "检查更新" };
