@@ -11,7 +11,7 @@ public partial class ButtonTemplate
     /// A context for a builder that runs later, inside the service provider its caller was given.
     /// </summary>
     private static global::XamlIlContext.Context<ResourceDictionary> CreateContext(IServiceProvider provider) =>
-        new(provider, new object[] { ThemeSingletons.Singleton }, "avares://myproxy-gui/Themes/Controls.axaml");
+        new(provider, new object[] { ThemeSingletons.Singleton }, "avares://myproxy-gui/");
 
     /// <summary>
     /// Fills one dictionary with the control themes and text themes, each built on the first lookup
