@@ -85,7 +85,7 @@ namespace CompiledAvaloniaXaml
                 layer.SetValue(InputElement.IsHitTestVisibleProperty, false, BindingPriority.Template);
 
                 var fade = new DoubleTransition { Property = Visual.OpacityProperty };
-                fade.Bind(TransitionBase.DurationProperty, new DynamicResourceExtension("Motion.Duration.Fast"));
+                fade.Bind(TransitionBase.DurationProperty, layer.GetResourceObservable("Motion.Duration.Fast"));
                 // The transition animates opacity changes in both directions, fading the layer in
                 // and out over the shared fast duration.
                 layer.SetValue(Animatable.TransitionsProperty, new Transitions { fade }, BindingPriority.Template);

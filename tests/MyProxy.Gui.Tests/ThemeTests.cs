@@ -1,4 +1,5 @@
 using Avalonia;
+using Avalonia.Animation;
 using Avalonia.Controls;
 using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
@@ -125,6 +126,7 @@ public class ThemeTests
         Assert.Equal(Ui.Resource(stroke), segment.Part<Border>("SegmentStroke").BorderThickness);
         var selection = segment.Part<Border>("SelectionLayer");
         Assert.Equal(0, selection.GetBaseValue(Visual.OpacityProperty).Value);
+        Assert.Equal(Ui.Resource("Motion.Duration.Fast"), selection.Transitions!.OfType<DoubleTransition>().Single().Duration);
 
         segment.IsChecked = true;
         Assert.Equal(1, selection.GetBaseValue(Visual.OpacityProperty).Value);
