@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml
     {
         private partial class SegmentedControlBuilders
         {
-            public static object BuildThemeTemplate(IServiceProvider serviceProvider)
+            public static object BuildModeSelectorTheme(IServiceProvider serviceProvider)
             {
                 var theme = new ControlTheme { TargetType = typeof(ContentControl) };
 

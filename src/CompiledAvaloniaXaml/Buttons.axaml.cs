@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml
     {
         private partial class ButtonTemplateClosure
         {
-            public static object BuildButtonTheme2(IServiceProvider serviceProvider)
+            public static object BuildSecondaryButtonTheme(IServiceProvider serviceProvider)
             {
                 var theme = new ControlTheme(typeof(Button));
 
@@ -65,12 +65,12 @@ namespace CompiledAvaloniaXaml
                 // Each templated button gets its own element tree from this factory. The named
                 // parts are registered in the scope that is passed in.
                 theme.Setters.Add(new Setter(TemplatedControl.TemplateProperty,
-                    new FuncControlTemplate((templatedParent, scope) => (Control)BuildButtonTemplate(scope))));
+                    new FuncControlTemplate((templatedParent, scope) => (Control)BuildSecondaryButtonTemplate(scope))));
 
                 return theme;
             }
 
-            public static object BuildButtonTemplate(INameScope nameScope)
+            public static object BuildSecondaryButtonTemplate(INameScope nameScope)
             {
                 var grid = new Grid();
                 // The grid is given a non-null background brush so clicks on empty areas between

@@ -6,7 +6,7 @@ namespace CompiledAvaloniaXaml {
 	using Avalonia.Markup.Xaml.XamlIl.Runtime;
 	using Avalonia.Media;
 	public partial class ButtonTemplate {
-		public static unsafe void Populate(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary resources) {
+		public static unsafe void PopulateCeramicTokens(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary resources) {
 			// The context is created before any entry is added because every deferred builder
 			// registered below captures it and uses it later, when its key is first looked up.
 			var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeSingletons.Singleton }, "avares://myproxy-gui/Themes/Ceramic.Tokens.axaml");

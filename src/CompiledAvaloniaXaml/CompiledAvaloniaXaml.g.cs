@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml
     {
         private partial class ButtonTemplateClosure
         {
-            public static unsafe object BuildButtonTheme(IServiceProvider provider)
+            public static unsafe object BuildPrimaryButtonTheme(IServiceProvider provider)
             {
                 var context = CreateContext(provider);
                 var theme = new ControlTheme();
@@ -99,7 +99,7 @@ namespace CompiledAvaloniaXaml
 
                 var template = new ControlTemplate
                 {
-                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>((nint)(delegate*<IServiceProvider, object>)&BuildTemplate, context),
+                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>((nint)(delegate*<IServiceProvider, object>)&BuildPrimaryButtonTemplate, context),
                 };
                 theme.Add(new Setter(TemplatedControl.TemplateProperty, template));
 

@@ -7,11 +7,11 @@ namespace CompiledAvaloniaXaml
         /// so running this twice on the same dictionary, or on one that already holds any of these
         /// keys, fails on the first duplicate rather than overwriting it.
         /// </summary>
-        public static unsafe void PopulateTokens(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary obj)
+        public static unsafe void PopulateDesignTokens(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary obj)
         {
             // The context carries the service provider and the source URI so that deferred entries
             // can resolve their values later, long after this method has returned.
-            var context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ (object)(object)ThemeSingletons.Singleton}, "avares://myproxy-gui/Themes/DesignTokens.Tokens.axaml");
+            var context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[]{ (object)(object)ThemeSingletons.Singleton}, "avares://myproxy-gui/Themes/DesignTokens.Tokens.axaml");
             context.RootObject = obj;
             context.IntermediateRoot = obj;
             var rootNode = obj;

@@ -17,7 +17,7 @@ public partial class ButtonTemplate
 {
     private partial class ButtonTemplateClosure
     {
-        public static object BuildTemplate(IServiceProvider serviceProvider)
+        public static object BuildPrimaryButtonTemplate(IServiceProvider serviceProvider)
         {
             // With no name scope, elements are built but not registered by name.
             var nameScope = serviceProvider?.GetService(typeof(INameScope)) as INameScope;

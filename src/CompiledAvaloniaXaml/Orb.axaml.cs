@@ -22,9 +22,9 @@ namespace CompiledAvaloniaXaml
             /// registered in the template name scope, so code that looks parts up by name depends
             /// on these names staying the same.
             /// </summary>
-            public static object BuildOrb(IServiceProvider param)
+            public static object BuildOrb(IServiceProvider serviceProvider)
             {
-                XamlIlContext.Context<ResourceDictionary> ctx = CreateContext(param);
+                XamlIlContext.Context<ResourceDictionary> ctx = CreateContext(serviceProvider);
 
                 // The context's target property is set only while the dynamic resource binding is
                 // produced and is cleared right after, so a stale target never leaks into the next

@@ -25,7 +25,7 @@ public partial class ButtonTemplate
         /// Later styles win over earlier ones for the same property when both match, so the
         /// interaction styles below can override state-driven opacity.
         /// </summary>
-        public static object BuildTheme(IServiceProvider services)
+        public static object BuildOrbButtonTheme(IServiceProvider services)
         {
             var theme = new ControlTheme(typeof(Button));
 

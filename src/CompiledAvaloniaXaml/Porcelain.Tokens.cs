@@ -4,14 +4,14 @@ namespace CompiledAvaloniaXaml {
     
     public partial class ButtonTemplate {
         
-        public static unsafe void PopulateTokens2(global::System.IServiceProvider param, global::Avalonia.Controls.ResourceDictionary obj) {
+        public static unsafe void PopulatePorcelainTokens(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary resources) {
             {
                 // The context carries the resource URI so that relative lookups made later by the
                 // deferred builders resolve against this theme file, not against the caller.
-                XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> @__avaloniaxaml_ctx = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(param, new object[] {ThemeSingletons.Singleton}, "avares://myproxy-gui/Themes/Porcelain.Tokens.axaml");
-                @__avaloniaxaml_ctx.RootObject = obj;
-                @__avaloniaxaml_ctx.IntermediateRoot = obj;
-                global::Avalonia.Controls.ResourceDictionary @__avaloniaxaml_p_0 = @obj;
+                XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> @__avaloniaxaml_ctx = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] {ThemeSingletons.Singleton}, "avares://myproxy-gui/Themes/Porcelain.Tokens.axaml");
+                @__avaloniaxaml_ctx.RootObject = resources;
+                @__avaloniaxaml_ctx.IntermediateRoot = resources;
+                global::Avalonia.Controls.ResourceDictionary @__avaloniaxaml_p_0 = resources;
                 @__avaloniaxaml_ctx.PushParent(@__avaloniaxaml_p_0);
                 global::Avalonia.Controls.ResourceDictionary @__avaloniaxaml_t_0 = @__avaloniaxaml_p_0;
                 global::Avalonia.Controls.ResourceDictionary @__avaloniaxaml_t_1 = @__avaloniaxaml_t_0;

@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
     {
         private partial class SegmentedControlBuilders
         {
-            public static object BuildSegmentedLayout(IServiceProvider? serviceProvider)
+            public static object BuildSegmentLeftLayout(IServiceProvider? serviceProvider)
             {
                 // Without a provider nothing gets registered, and the styles below cannot then
                 // find the named layers through Template().Name(...).
@@ -93,7 +93,7 @@ namespace CompiledAvaloniaXaml
                 return layer;
             }
 
-            public static object BuildRadioButtonTheme(IServiceProvider serviceProvider)
+            public static object BuildSegmentLeftItemTheme(IServiceProvider serviceProvider)
             {
                 var theme = new ControlTheme(typeof(RadioButton));
                 // Inherits the base item look; the styles below only add the hover and selection
@@ -112,7 +112,7 @@ namespace CompiledAvaloniaXaml
 
                 theme.Setters.Add(new Setter(
                     TemplatedControl.TemplateProperty,
-                    new FuncControlTemplate((control, scope) => (Control)BuildSegmentedLayout(new TemplateServices(scope)))));
+                    new FuncControlTemplate((control, scope) => (Control)BuildSegmentLeftLayout(new TemplateServices(scope)))));
 
                 return theme;
             }

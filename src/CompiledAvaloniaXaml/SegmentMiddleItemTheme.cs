@@ -24,7 +24,7 @@ public partial class ButtonTemplate
         /// so the base is at the bottom and the content is on top. The later layers must stay above
         /// the base for their opacity changes to show.
         /// </summary>
-        public static object BuildLayout(IServiceProvider serviceProvider)
+        public static object BuildSegmentMiddleLayout(IServiceProvider serviceProvider)
         {
             var nameScope = serviceProvider.GetService(typeof(INameScope)) as INameScope;
             var grid = new Grid();
@@ -42,8 +42,8 @@ public partial class ButtonTemplate
             nameScope?.Register("HoverLayer", hoverLayer);
             hoverLayer.Bind(Border.BackgroundProperty, hoverLayer.GetResourceObservable("Brush.Background"), BindingPriority.Template);
             hoverLayer.Bind(Border.CornerRadiusProperty, hoverLayer.GetResourceObservable("Radius.None"), BindingPriority.Template);
-            // Starts hidden. The pointerover style in BuildTheme raises opacity to 1, and the
-            // opacity transition fades the layer in and out instead of switching it.
+            // Starts hidden. The pointerover style in BuildSegmentMiddleItemTheme raises opacity to 1,
+            // and the opacity transition fades the layer in and out instead of switching it.
             hoverLayer.SetValue(Visual.OpacityProperty, 0d, BindingPriority.Template);
             // The overlay layers take no hit tests, so pointer events and pointerover state belong
             // to the RadioButton itself.
@@ -89,7 +89,7 @@ public partial class ButtonTemplate
             return grid;
         }
 
-        public static object BuildTheme(IServiceProvider serviceProvider)
+        public static object BuildSegmentMiddleItemTheme(IServiceProvider serviceProvider)
         {
             var theme = new ControlTheme
             {
@@ -113,11 +113,11 @@ public partial class ButtonTemplate
                 Setters = { new Setter(Visual.OpacityProperty, 1d) }
             });
 
-            // The template content is built lazily by BuildLayout each time a control applies
-            // the template, so every segment gets its own tree.
+            // The template content is built lazily by BuildSegmentMiddleLayout each time a control
+            // applies the template, so every segment gets its own tree.
             var template = new ControlTemplate
             {
-                Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(BuildLayout, serviceProvider)
+                Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(BuildSegmentMiddleLayout, serviceProvider)
             };
             theme.Setters.Add(new Setter(TemplatedControl.TemplateProperty, template));
 

@@ -32,13 +32,13 @@ public partial class ButtonTemplate
         resources.MergedDictionaries.Add(new ResourceInclude((Uri?)null) { Source = new Uri("avares://myproxy-gui/Themes/Progressive.axaml") });
         resources.MergedDictionaries.Add(new ResourceInclude((Uri?)null) { Source = new Uri("avares://myproxy-gui/Assets/NormalSegmentControl.axaml") });
 
-        AddDeferredBuilder("PrimaryButtonStyle", &ButtonTemplateClosure.BuildButtonTheme);
-        AddDeferredBuilder("SecondaryButtonStyle", &ButtonTemplateClosure.BuildButtonTheme2);
-        AddDeferredBuilder("OrbButtonStyle", &ButtonThemeFactory.BuildTheme);
+        AddDeferredBuilder("PrimaryButtonStyle", &ButtonTemplateClosure.BuildPrimaryButtonTheme);
+        AddDeferredBuilder("SecondaryButtonStyle", &ButtonTemplateClosure.BuildSecondaryButtonTheme);
+        AddDeferredBuilder("OrbButtonStyle", &ButtonThemeFactory.BuildOrbButtonTheme);
         AddDeferredBuilder("SpinnerStyle", &ButtonThemeFactory.BuildProgressBarTheme);
-        AddDeferredBuilder("ModeSelectorStyle", &SegmentedControlBuilders.BuildThemeTemplate);
-        AddDeferredBuilder("SegmentLeftItemStyle", &SegmentedControlBuilders.BuildRadioButtonTheme);
-        AddDeferredBuilder("SegmentMiddleItemStyle", &SegmentedControlBuilders.BuildTheme);
+        AddDeferredBuilder("ModeSelectorStyle", &SegmentedControlBuilders.BuildModeSelectorTheme);
+        AddDeferredBuilder("SegmentLeftItemStyle", &SegmentedControlBuilders.BuildSegmentLeftItemTheme);
+        AddDeferredBuilder("SegmentMiddleItemStyle", &SegmentedControlBuilders.BuildSegmentMiddleItemTheme);
         AddDeferredBuilder("ToggleSwitchStyle", &SegmentedControlBuilders.BuildToggleSwitchTheme);
         // The status text themes are based on the primary text theme.
         AddDeferredBuilder("StatusPrimaryTextStyle", &ThemeClosure.BuildPrimaryTextTheme);

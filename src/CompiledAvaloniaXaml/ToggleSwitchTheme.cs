@@ -25,7 +25,7 @@ namespace CompiledAvaloniaXaml
             /// DynamicResourceExtension, so a theme resource swap recolors live switches without
             /// rebuilding this theme.
             /// </summary>
-            public static object BuildToggleSwitchTheme(IServiceProvider p)
+            public static object BuildToggleSwitchTheme(IServiceProvider serviceProvider)
             {
                 ControlTheme theme = new ControlTheme();
                 theme.TargetType = typeof(ToggleSwitch);
@@ -109,8 +109,8 @@ namespace CompiledAvaloniaXaml
 
                 ControlTemplate template = new ControlTemplate();
                 // The template content is a factory, so each ToggleSwitch instance gets its own
-                // visual tree, built by Build_13 with the outer service provider.
-                template.Content = (Func<IServiceProvider, object>)(_ => Build_13(p));
+                // visual tree, built by BuildToggleSwitchTemplate with the outer service provider.
+                template.Content = (Func<IServiceProvider, object>)(_ => BuildToggleSwitchTemplate(serviceProvider));
                 theme.Add(new Setter(TemplatedControl.TemplateProperty, template));
 
                 return theme;
@@ -120,7 +120,7 @@ namespace CompiledAvaloniaXaml
             /// Builds the ToggleSwitch template: the track with its on-layer and sliding thumb, and
             /// the label beside it. ControlTemplate.Build takes the parts with their name scope.
             /// </summary>
-            public static object Build_13(IServiceProvider p)
+            public static object BuildToggleSwitchTemplate(IServiceProvider serviceProvider)
             {
                 var nameScope = new NameScope();
                 var root = new Grid { ColumnDefinitions = new ColumnDefinitions("Auto,*") };

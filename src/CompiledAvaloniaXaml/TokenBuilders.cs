@@ -59,7 +59,7 @@ public partial class ButtonTemplate
         public static object Build_62(IServiceProvider sp) => TokenValues.Alias(sp, "Brush.Border");
     }
 
-    /// <summary>The deferred entries of Ceramic.Tokens (Populate), numbered as they are registered.</summary>
+    /// <summary>The deferred entries of Ceramic.Tokens (PopulateCeramicTokens), numbered as they are registered.</summary>
     private sealed class XamlClosure_2 : SharedTokenBuilders
     {
         public static object Build_18(IServiceProvider sp) => TokenValues.Brush(sp, "AccentGlow");
@@ -123,7 +123,7 @@ public partial class ButtonTemplate
         public static object Build_76(IServiceProvider sp) => TokenValues.Alias(sp, "Brush.Border");
     }
 
-    /// <summary>The deferred entries of DesignTokens.Tokens (PopulateTokens), numbered as they are registered.</summary>
+    /// <summary>The deferred entries of DesignTokens.Tokens (PopulateDesignTokens), numbered as they are registered.</summary>
     private sealed class TokenFactories : PaletteTokenBuilders
     {
         public static object Build_18(IServiceProvider sp) => TokenValues.Brush(sp, "AccentGlow");
@@ -143,7 +143,7 @@ public partial class ButtonTemplate
         public static object Build_43(IServiceProvider sp) => TokenValues.Ease("BackEaseOut");
     }
 
-    /// <summary>The deferred entries of Porcelain.Tokens (PopulateTokens2), numbered as they are registered.</summary>
+    /// <summary>The deferred entries of Porcelain.Tokens (PopulatePorcelainTokens), numbered as they are registered.</summary>
     private sealed class DeferredBuilders : PaletteTokenBuilders
     {
         public static object Build_18(IServiceProvider sp) => TokenValues.Brush(sp, "AccentGlow");

@@ -20,9 +20,9 @@ public class TokenTests
         var tokens = new ResourceDictionary();
         Action<IServiceProvider, ResourceDictionary> populate = palette switch
         {
-            "Ceramic" => ButtonTemplate.Populate,
-            "DesignTokens" => ButtonTemplate.PopulateTokens,
-            _ => ButtonTemplate.PopulateTokens2,
+            "Ceramic" => ButtonTemplate.PopulateCeramicTokens,
+            "DesignTokens" => ButtonTemplate.PopulateDesignTokens,
+            _ => ButtonTemplate.PopulatePorcelainTokens,
         };
         populate(null!, tokens);
 

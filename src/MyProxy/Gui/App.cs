@@ -18,7 +18,7 @@ internal sealed class App : Application
         var themes = new ResourceDictionary();
         ButtonTemplate.PopulateThemes(XamlIlRuntimeHelpers.CreateRootServiceProviderV3(null!), themes);
         Resources.MergedDictionaries.Add(themes);
-        UseTokens(ButtonTemplate.Populate);
+        UseTokens(ButtonTemplate.PopulateCeramicTokens);
     }
 
     /// <summary>

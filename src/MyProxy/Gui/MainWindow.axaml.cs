@@ -56,11 +56,11 @@ public partial class MainWindow : Window
         {
             PorcelainSegment.IsChecked = true;
             CeramicSegment.IsChecked = DesignSegment.IsChecked = false;
-            app.UseTokens(ButtonTemplate.PopulateTokens2);
+            app.UseTokens(ButtonTemplate.PopulatePorcelainTokens);
             return;
         }
         PorcelainSegment.IsChecked = false;
-        app.UseTokens(sender == CeramicSegment ? ButtonTemplate.Populate : ButtonTemplate.PopulateTokens);
+        app.UseTokens(sender == CeramicSegment ? ButtonTemplate.PopulateCeramicTokens : ButtonTemplate.PopulateDesignTokens);
     }
 
     private async void OnUpdateClick(object? sender, RoutedEventArgs e)
