@@ -76,7 +76,7 @@ namespace CompiledAvaloniaXaml
                 // The grid is given a non-null background brush so clicks on empty areas between
                 // the children still hit the button; a panel with no background is not
                 // hit-testable there.
-                grid.SetValue(Panel.BackgroundProperty, new ImmutableSolidColorBrush(16777215u), BindingPriority.Template);
+                grid.SetValue(Panel.BackgroundProperty, new ImmutableSolidColorBrush(Colors.Transparent), BindingPriority.Template);
 
                 var surface = new Border { Name = "ButtonSurface" };
                 grid.Children.Add(surface);

@@ -88,7 +88,7 @@ namespace CompiledAvaloniaXaml
                 theme.Add(new Setter(ContentControl.HorizontalContentAlignmentProperty, HorizontalAlignment.Center));
                 theme.Add(new Setter(ContentControl.VerticalContentAlignmentProperty, VerticalAlignment.Center));
                 theme.Add(new Setter(TemplatedControl.BackgroundProperty, new DynamicResourceExtension("Brush.AccentText")));
-                theme.Add(new Setter(TemplatedControl.ForegroundProperty, new ImmutableSolidColorBrush(uint.MaxValue)));
+                theme.Add(new Setter(TemplatedControl.ForegroundProperty, new ImmutableSolidColorBrush(Colors.White)));
                 theme.Add(new Setter(TemplatedControl.BorderBrushProperty, new DynamicResourceExtension("Brush.AccentText")));
                 theme.Add(new Setter(TemplatedControl.BorderThicknessProperty, new DynamicResourceExtension("Thickness.Hairline")));
                 theme.Add(new Setter(TemplatedControl.FontFamilyProperty, new DynamicResourceExtension("Font.Family")));

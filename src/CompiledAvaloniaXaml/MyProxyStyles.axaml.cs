@@ -26,7 +26,7 @@ public partial class ButtonTemplate
             nameScope?.Register("PressHost", pressHost);
             // The fully transparent brush makes the whole grid area hit-testable, so the button
             // reacts to the pointer over gaps the children leave empty.
-            pressHost.SetValue(Panel.BackgroundProperty, new ImmutableSolidColorBrush(0x00FFFFFFu), BindingPriority.Template);
+            pressHost.SetValue(Panel.BackgroundProperty, new ImmutableSolidColorBrush(Colors.Transparent), BindingPriority.Template);
             // A zero translate gives press styles a transform of the same kind to replace or
             // transition from, so the host does not jump from no transform.
             pressHost.SetValue(Visual.RenderTransformProperty, TransformOperations.Parse("translate(0px, 0px)"), BindingPriority.Template);

@@ -9,6 +9,7 @@ using Avalonia.Data;
 using Avalonia.Input;
 using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
+using Avalonia.Media;
 using Avalonia.Media.Immutable;
 using Avalonia.Styling;
 
@@ -56,7 +57,7 @@ namespace CompiledAvaloniaXaml
                 segmentStroke.Bind(Border.CornerRadiusProperty, new DynamicResourceExtension("Radius.MD.Left"));
                 // The fill is fully transparent, so the outline draws over the fill layers without
                 // hiding them.
-                segmentStroke.SetValue(Border.BackgroundProperty, new ImmutableSolidColorBrush(0x00FFFFFFu), BindingPriority.Template);
+                segmentStroke.SetValue(Border.BackgroundProperty, new ImmutableSolidColorBrush(Colors.Transparent), BindingPriority.Template);
                 // The outline sits above the fill layers and must let pointer input reach the
                 // control underneath.
                 segmentStroke.SetValue(InputElement.IsHitTestVisibleProperty, false, BindingPriority.Template);

@@ -10,6 +10,7 @@ using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
+using Avalonia.Media;
 using Avalonia.Media.Immutable;
 using Avalonia.Styling;
 
@@ -76,7 +77,7 @@ public partial class ButtonTemplate
             // A fully transparent background still gives the stroke border a fill across its whole
             // area. Hit testing is turned off on the next line, so pointer input still reaches the
             // segment.
-            segmentStroke.SetValue(Border.BackgroundProperty, new ImmutableSolidColorBrush(0x00FFFFFFu), BindingPriority.Template);
+            segmentStroke.SetValue(Border.BackgroundProperty, new ImmutableSolidColorBrush(Colors.Transparent), BindingPriority.Template);
             segmentStroke.SetValue(InputElement.IsHitTestVisibleProperty, false, BindingPriority.Template);
 
             var contentPresenter = new ContentPresenter();
