@@ -106,7 +106,7 @@ namespace CompiledAvaloniaXaml
                 // A shared group name makes the two buttons exclusive, so checking one unchecks
                 // the other.
                 button.SetValue(RadioButton.GroupNameProperty, "ProxyMode", BindingPriority.Template);
-                button.SetValue(ContentControl.ContentProperty, (object)label, BindingPriority.Template);
+                button.SetValue(ContentControl.ContentProperty, label, BindingPriority.Template);
                 // Two-way binding writes the user's choice back to the data context; both paths
                 // must stay mutually exclusive there as well.
                 button.Bind(ToggleButton.IsCheckedProperty, new Binding(checkedPath, BindingMode.TwoWay));

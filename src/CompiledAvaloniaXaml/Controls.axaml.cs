@@ -73,7 +73,7 @@ namespace CompiledAvaloniaXaml
                 // application's resources.
                 spin.Bind(global::Avalonia.Animation.Animation.DurationProperty, global::Avalonia.Controls.ResourceNodeExtensions.GetResourceObservable(global::Avalonia.Application.Current!, "Motion.Duration.SpinnerCycle"));
                 // The cycle repeats without end for as long as the selector matches.
-                spin.IterationCount = global::Avalonia.Animation.IterationCount.Parse("INFINITE");
+                spin.IterationCount = global::Avalonia.Animation.IterationCount.Infinite;
                 // One full turn of the spinner each cycle.
                 foreach (var (cue, angle) in new[] { (0d, 0d), (1d, 360d) })
                 {
@@ -99,10 +99,9 @@ namespace CompiledAvaloniaXaml
                 var context = CreateContext(provider);
                 // The Grid is the template root and is returned to the caller; BeginInit and
                 // EndInit bracket its setup.
-                context.IntermediateRoot = new global::Avalonia.Controls.Grid();
-                object root = context.IntermediateRoot;
-                ((global::System.ComponentModel.ISupportInitialize)root).BeginInit();
-                var spinnerRoot = (global::Avalonia.Controls.Grid)root;
+                var spinnerRoot = new global::Avalonia.Controls.Grid();
+                context.IntermediateRoot = spinnerRoot;
+                spinnerRoot.BeginInit();
                 context.PushParent(spinnerRoot);
                 spinnerRoot.Name = "SpinnerRoot";
                 context.AvaloniaNameScope.Register("SpinnerRoot", spinnerRoot);
@@ -111,7 +110,7 @@ namespace CompiledAvaloniaXaml
                 spinnerRoot.SetValue(global::Avalonia.Visual.RenderTransformOriginProperty, new global::Avalonia.RelativePoint(0.5, 0.5, global::Avalonia.RelativeUnit.Relative), global::Avalonia.Data.BindingPriority.Template);
 
                 var indicator = new global::Avalonia.Controls.Border();
-                ((global::System.ComponentModel.ISupportInitialize)indicator).BeginInit();
+                indicator.BeginInit();
                 spinnerRoot.Children.Add(indicator);
                 // ProgressBar looks up this part by name and sizes it from Value; keeping it
                 // zero-sized and hidden means the progress value never draws anything.
@@ -120,11 +119,11 @@ namespace CompiledAvaloniaXaml
                 indicator.SetValue(global::Avalonia.Layout.Layoutable.WidthProperty, 0d, global::Avalonia.Data.BindingPriority.Template);
                 indicator.SetValue(global::Avalonia.Layout.Layoutable.HeightProperty, 0d, global::Avalonia.Data.BindingPriority.Template);
                 indicator.SetValue(global::Avalonia.Visual.IsVisibleProperty, false, global::Avalonia.Data.BindingPriority.Template);
-                ((global::System.ComponentModel.ISupportInitialize)indicator).EndInit();
+                indicator.EndInit();
 
                 // The track is added before the arc, so the arc paints over the faint ring.
                 var track = new global::Avalonia.Controls.Shapes.Ellipse();
-                ((global::System.ComponentModel.ISupportInitialize)track).BeginInit();
+                track.BeginInit();
                 spinnerRoot.Children.Add(track);
                 context.PushParent(track);
                 context.ProvideTargetProperty = global::Avalonia.Controls.Shapes.Shape.StrokeProperty;
@@ -138,10 +137,10 @@ namespace CompiledAvaloniaXaml
                 context.ProvideTargetProperty = null;
                 track.Bind(global::Avalonia.Controls.Shapes.Shape.StrokeThicknessProperty, trackThickness);
                 context.PopParent();
-                ((global::System.ComponentModel.ISupportInitialize)track).EndInit();
+                track.EndInit();
 
                 var arc = new global::Avalonia.Controls.Shapes.Path();
-                ((global::System.ComponentModel.ISupportInitialize)arc).BeginInit();
+                arc.BeginInit();
                 spinnerRoot.Children.Add(arc);
                 context.PushParent(arc);
                 context.ProvideTargetProperty = global::Avalonia.Controls.Shapes.Path.DataProperty;
@@ -161,11 +160,11 @@ namespace CompiledAvaloniaXaml
                 // Round caps soften both ends of the arc.
                 arc.SetValue(global::Avalonia.Controls.Shapes.Shape.StrokeLineCapProperty, global::Avalonia.Media.PenLineCap.Round, global::Avalonia.Data.BindingPriority.Template);
                 context.PopParent();
-                ((global::System.ComponentModel.ISupportInitialize)arc).EndInit();
+                arc.EndInit();
 
                 context.PopParent();
-                ((global::System.ComponentModel.ISupportInitialize)root).EndInit();
-                return root;
+                spinnerRoot.EndInit();
+                return spinnerRoot;
             }
         }
     }

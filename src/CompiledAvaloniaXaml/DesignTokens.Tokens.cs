@@ -7,24 +7,18 @@ namespace CompiledAvaloniaXaml
         /// so running this twice on the same dictionary, or on one that already holds any of these
         /// keys, fails on the first duplicate rather than overwriting it.
         /// </summary>
-        public static unsafe void PopulateDesignTokens(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary obj)
+        public static unsafe void PopulateDesignTokens(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary rootNode)
         {
             // The context carries the service provider and the source URI so that deferred entries
             // can resolve their values later, long after this method has returned.
-            var context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[]{ (object)(object)ThemeSingletons.Singleton}, "avares://myproxy-gui/Themes/DesignTokens.Tokens.axaml");
-            context.RootObject = obj;
-            context.IntermediateRoot = obj;
-            var rootNode = obj;
+            var context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[]{ ThemeSingletons.Singleton }, "avares://myproxy-gui/Themes/DesignTokens.Tokens.axaml");
+            context.RootObject = rootNode;
+            context.IntermediateRoot = rootNode;
             context.PushParent(rootNode);
-            // The dictionary is already typed as a ResourceDictionary, so this cast only repeats
-            // what the parameter guarantees.
-            var rootNode2 = rootNode as Avalonia.Controls.ResourceDictionary;
-            if (rootNode2 != null) {
-                // Reserves room for all the entries below at once, which avoids repeated regrowth.
-                // The figure should track the number of keys added here; adding or removing tokens
-                // without changing it only costs regrowth or spare slots.
-                rootNode2.EnsureCapacity(rootNode2.Count + 183);
-            }
+            // Reserves room for all the entries below at once, which avoids repeated regrowth.
+            // The figure should track the number of keys added here; adding or removing tokens
+            // without changing it only costs regrowth or spare slots.
+            rootNode.EnsureCapacity(rootNode.Count + 183);
             // Colours are packed ARGB values. Brushes and aliases further down build on this
             // palette, so changing a colour here can restyle many controls.
             rootNode.Add("Color.Background", global::Avalonia.Media.Color.FromUInt32(4293454826u));

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Shapes;
@@ -31,11 +30,11 @@ namespace CompiledAvaloniaXaml
                 // lookup. Theme changes flow through these bindings, not through copied values.
                 void BindResource(AvaloniaObject target, AvaloniaProperty property, string key)
                 {
-                    var extension = new DynamicResourceExtension((object)key);
+                    var extension = new DynamicResourceExtension(key);
                     ctx.ProvideTargetProperty = property;
-                    IBinding binding = extension.ProvideValue((IServiceProvider)ctx);
+                    IBinding binding = extension.ProvideValue(ctx);
                     ctx.ProvideTargetProperty = null;
-                    AvaloniaObjectExtensions.Bind(target, property, binding, null);
+                    target.Bind(property, binding);
                 }
 
                 // Opens an element: it is added to its host and pushed as the current parent
@@ -43,7 +42,7 @@ namespace CompiledAvaloniaXaml
                 // the parent stack and initialization pairs go out of step.
                 T Open<T>(Panel host, T element, string name) where T : Control
                 {
-                    ((ISupportInitialize)element).BeginInit();
+                    element.BeginInit();
                     host.Children.Add(element);
                     ctx.PushParent(element);
                     element.Name = name;
@@ -56,22 +55,22 @@ namespace CompiledAvaloniaXaml
                 void Close(Control element)
                 {
                     ctx.PopParent();
-                    ((ISupportInitialize)element).EndInit();
+                    element.EndInit();
                 }
 
                 var root = new Grid();
                 // The root is set as the intermediate root before any children are built, so child
                 // resource lookups resolve against this tree.
                 ctx.IntermediateRoot = root;
-                ((ISupportInitialize)root).BeginInit();
+                root.BeginInit();
                 ctx.PushParent(root);
                 root.Name = "OrbRoot";
                 ctx.AvaloniaNameScope.Register("OrbRoot", root);
 
                 var pressHost = Open(root, new Grid(), "PressHost");
-                // 16777215 is 0x00FFFFFF, white with zero alpha. The fill is fully transparent but
-                // non-null, so the whole press area still takes hit tests.
-                pressHost.SetValue<IBrush>(Panel.BackgroundProperty, new ImmutableSolidColorBrush(16777215u), BindingPriority.Template);
+                // The fill is fully transparent but non-null, so the whole press area still takes
+                // hit tests.
+                pressHost.SetValue(Panel.BackgroundProperty, new ImmutableSolidColorBrush(Colors.Transparent), BindingPriority.Template);
                 // The centred transform origin (0.5, 0.5) makes scale transforms shrink the
                 // pressed orb about its middle instead of its top-left corner.
                 pressHost.SetValue(Visual.RenderTransformOriginProperty, new RelativePoint(0.5, 0.5, RelativeUnit.Relative), BindingPriority.Template);
@@ -185,7 +184,7 @@ namespace CompiledAvaloniaXaml
                 Close(focusRing);
 
                 ctx.PopParent();
-                ((ISupportInitialize)root).EndInit();
+                root.EndInit();
                 return root;
             }
         }

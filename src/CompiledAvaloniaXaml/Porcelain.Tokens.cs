@@ -11,17 +11,12 @@ namespace CompiledAvaloniaXaml {
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> @__avaloniaxaml_ctx = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] {ThemeSingletons.Singleton}, "avares://myproxy-gui/Themes/Porcelain.Tokens.axaml");
                 @__avaloniaxaml_ctx.RootObject = resources;
                 @__avaloniaxaml_ctx.IntermediateRoot = resources;
-                global::Avalonia.Controls.ResourceDictionary @__avaloniaxaml_p_0 = resources;
-                @__avaloniaxaml_ctx.PushParent(@__avaloniaxaml_p_0);
-                global::Avalonia.Controls.ResourceDictionary @__avaloniaxaml_t_0 = @__avaloniaxaml_p_0;
-                global::Avalonia.Controls.ResourceDictionary @__avaloniaxaml_t_1 = @__avaloniaxaml_t_0;
-                global::Avalonia.Controls.ResourceDictionary @__avaloniaxaml_prop_set_ctx_0 = @__avaloniaxaml_t_1 as Avalonia.Controls.ResourceDictionary;
-                if (@__avaloniaxaml_prop_set_ctx_0 != null) {
-                    // Reserves room for the 183 entries added below, so the dictionary does not
-                    // regrow while it is filled. The number only sizes storage: adding or removing
-                    // entries without updating it still works, it just allocates again.
-                    @__avaloniaxaml_prop_set_ctx_0.EnsureCapacity(@__avaloniaxaml_prop_set_ctx_0.Count + 183);
-                }
+                @__avaloniaxaml_ctx.PushParent(resources);
+                global::Avalonia.Controls.ResourceDictionary @__avaloniaxaml_t_1 = resources;
+                // Reserves room for the 183 entries added below, so the dictionary does not
+                // regrow while it is filled. The number only sizes storage: adding or removing
+                // entries without updating it still works, it just allocates again.
+                @__avaloniaxaml_t_1.EnsureCapacity(@__avaloniaxaml_t_1.Count + 183);
                 // Colors are 0xAARRGGBB. For example, 0xFFF5F2EC has alpha FF (fully opaque), red
                 // F5, green F2 and blue EC. Every key in this method must be unique, because
                 // adding a key that is already present makes the add fail.
@@ -258,7 +253,7 @@ namespace CompiledAvaloniaXaml {
                 @__avaloniaxaml_ctx.PopParent();
                 Avalonia.StyledElement @__avaloniaxaml_n_0;
                 // A name scope is attached only when the root is a StyledElement.
-                if ((@__avaloniaxaml_n_0 = (object)@__avaloniaxaml_t_0 as Avalonia.StyledElement) != null) {
+                if ((@__avaloniaxaml_n_0 = (object)resources as Avalonia.StyledElement) != null) {
                     Avalonia.Controls.NameScope.SetNameScope(@__avaloniaxaml_n_0, @__avaloniaxaml_ctx.AvaloniaNameScope);
                 }
                 // Completing the name scope closes it, so no more names can be registered in it
